@@ -12,6 +12,12 @@ internal sealed class Pair<T0, T1>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private readonly T1 _second;
 
+    public Pair(T0 first, T1 second)
+    {
+        _first = first;
+        _second = second;
+    }
+
     public T0 First => _first;
 
     public T1 Second => _second;
