@@ -149,15 +149,7 @@ internal sealed class PromptCardControl : UserControl
         _deleteButton = CreateButton(ImageResources.Icon4, "Delete", (sender, e) => Deleted?.Invoke(this, EventArgs.Empty));
 
         _buttonLayout = new TableLayoutPanel { AutoSize = true, RowCount = 1, BackColor = Color.Transparent, Anchor = AnchorStyles.Right };
-        if (!_isReadOnly)
-        {
-            _buttonLayout.Controls.Add(_editButton);
-        }
-        _buttonLayout.Controls.Add(_openButton);
-        if (!_isReadOnly)
-        {
-            _buttonLayout.Controls.Add(_deleteButton);
-        }
+        _buttonLayout.Controls.AddRange(_isReadOnly ? new Control[] { _openButton } : new Control[] { _editButton, _openButton, _deleteButton });
         _buttonLayout.ColumnCount = _buttonLayout.Controls.Count;
 
         _layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = 2, BackColor = Color.Transparent };
