@@ -1,7 +1,7 @@
 /// <summary>
-/// Cached provider variant of cr; both availability flags are constant true.
+/// Cached provider variant of Provider; both availability flags are constant true.
 /// </summary>
-internal class CachedProvider : cr
+internal class CachedProvider : Provider
 {
     public override bool IsAvailable => true;
 

@@ -1,7 +1,7 @@
 /// <summary>
-/// Local provider variant of cr that always reports itself available and enabled.
+/// Local provider variant of Provider that always reports itself available and enabled.
 /// </summary>
-internal class LocalProvider : cr
+internal class LocalProvider : Provider
 {
     public override bool IsAvailable => true;
 

@@ -1,7 +1,7 @@
 /// <summary>
-/// Remote provider variant of cr, always reporting available and enabled.
+/// Remote provider variant of Provider, always reporting available and enabled.
 /// </summary>
-internal class RemoteProvider : cr
+internal class RemoteProvider : Provider
 {
     public override bool IsAvailable => true;
 

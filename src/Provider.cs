@@ -2,7 +2,7 @@
  * Abstract base of the provider variants (CachedProvider, LocalProvider, RemoteProvider), each of
  * which reports whether it is available and enabled.
  */
-internal abstract class cr
+internal abstract class Provider
 {
     public abstract bool IsAvailable { get; }
 
