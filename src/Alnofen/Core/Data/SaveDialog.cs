@@ -1,7 +1,7 @@
 /*
  * Holds shared settings in a KVS object created once during type initialization and reached
  * through Instance, storing the last AI provider name and a provider list. ProviderRecord pairs a
- * priority with a label, and HostLocator keeps one static, settable ci reference readable
+ * priority with a label, and HostLocator keeps one static, settable Host reference readable
  * anywhere.
  */
 using System.Collections.Generic;
@@ -38,9 +38,9 @@ internal sealed record ProviderRecord(int priority, string label)
 
 internal static class HostLocator
 {
-    private static ci _current;
+    private static Host _current;
 
-    public static ci Current
+    public static Host Current
     {
         get { return _current; }
         set { _current = value; }

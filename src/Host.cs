@@ -1,6 +1,6 @@
 /*
  * The object that HostLocator keeps as its current reference; no member of it is called.
  */
-internal class ci
+internal class Host
 {
 }
